@@ -10,6 +10,10 @@ public sealed class SelbeTrager : Logger
 {
    private readonly SelbeTragerSettings settings;
 
+   // Shared by every instance, so loggers appending to one file from several threads don't
+   // overwrite each other's lines.
+   private static readonly object fileLock = new object();
+
    public SelbeTrager(SelbeTragerSettings settings)
    {
       this.settings = settings;
@@ -42,7 +46,10 @@ public sealed class SelbeTrager : Logger
 
       if (settings.IsFileOutputEnabled && !string.IsNullOrWhiteSpace(settings.LogFilePath))
       {
-         File.AppendAllText(settings.LogFilePath, outputString + Environment.NewLine);
+         lock (fileLock)
+         {
+            File.AppendAllText(settings.LogFilePath, outputString + Environment.NewLine);
+         }
       }
    }
 }

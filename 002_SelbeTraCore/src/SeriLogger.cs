@@ -33,23 +33,29 @@ public sealed class SeriLogger : SelbeTra.Core.Logger
         switch (level)
         {
             case LogLevel.Verbose:
-                logger.Verbose(logMessage());
+                logger.Verbose(Escape(logMessage()));
                 return;
             case LogLevel.Debug:
-                logger.Debug(logMessage());
+                logger.Debug(Escape(logMessage()));
                 return;
             case LogLevel.Info:
-                logger.Information(logMessage());
+                logger.Information(Escape(logMessage()));
                 return;
             case LogLevel.Warn:
-                logger.Warning(logMessage());
+                logger.Warning(Escape(logMessage()));
                 return;
             case LogLevel.Error:
-                logger.Error(logMessage());
+                logger.Error(Escape(logMessage()));
                 return;
             case LogLevel.Fatal:
-                logger.Fatal(logMessage());
+                logger.Fatal(Escape(logMessage()));
                 return;
         }
     }
+
+    /// <summary>
+    /// The built line is passed as the message template. Doubling its braces makes Serilog render
+    /// the line exactly as built, and read no template holes or brace escapes in it.
+    /// </summary>
+    private static string Escape(string line) => line.Replace("{", "{{").Replace("}", "}}");
 }

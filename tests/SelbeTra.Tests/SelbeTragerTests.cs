@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
 
 using SelbeTra.Configuration;
 using SelbeTra.Core;
@@ -76,6 +78,22 @@ public class SelbeTragerTests : IDisposable
         logger.Warn("two");
 
         Assert.Equal(Line("INFO", "Message=one") + Line("WARN", "Message=two"), File.ReadAllText(path));
+    }
+
+    [Fact]
+    public void FileOutput_KeepsEveryLineWhenThreadsLogAtOnce()
+    {
+        var path = Path.Combine(folder, "app.log");
+        var logger = Create(LogLevel.Info, true, path);
+
+        var threads = Enumerable.Range(0, 4)
+            .Select(_ => new Thread(() => { for (var i = 0; i < 250; i++) logger.Info("line"); })).ToList();
+        threads.ForEach(t => t.Start());
+        threads.ForEach(t => t.Join());
+
+        var lines = File.ReadAllLines(path);
+        Assert.Equal(1000, lines.Length);
+        Assert.All(lines, line => Assert.Equal(Line("INFO", "Message=line"), line + Environment.NewLine));
     }
 
     [Fact]

@@ -55,6 +55,14 @@ public class SeriLoggerTests
     }
 
     [Fact]
+    public void BracesInADetail_AreRenderedAsGiven()
+    {
+        new SeriLogger().Info("json", Detail("Body", "{\"a\":{\"b\":{\"c\":1}}}"));
+
+        Assert.Equal("Message=json,Body={\"a\":{\"b\":{\"c\":1}}}", Assert.Single(sink.Events).RenderMessage());
+    }
+
+    [Fact]
     public void SetSourceContext_AddsSerilogsSourceContextProperty()
     {
         var logger = new SeriLogger();
