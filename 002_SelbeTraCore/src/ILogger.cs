@@ -39,7 +39,7 @@ public interface ILogger
     /// Takes a prepared collection plus inline extras. Both feed one detail list, so a key repeated
     /// across them still keeps a single value.
     /// </summary>
-    void Verbose(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Verbose(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     /// <summary>
     /// Without a message, an exception makes the line carry a fallback message next to the
@@ -51,7 +51,7 @@ public interface ILogger
 
     void Verbose(Operation operation, Exception exception, IEnumerable<LogInfo> details);
 
-    void Verbose(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Verbose(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     /// <summary>
     /// The status is upper-cased in the line and placed right after the operation.
@@ -65,7 +65,7 @@ public interface ILogger
     void Verbose(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details);
 
     void Verbose(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Verbose(Operation operation, OperationStatus operationStatus, Exception exception, params LogInfo[] details);
 
@@ -73,7 +73,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Verbose(Operation operation, OperationStatus operationStatus, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     /// <summary>
     /// A message with no operation. The line then starts with the message key.
@@ -106,7 +106,7 @@ public interface ILogger
 
     void Verbose(Operation operation, string message, IEnumerable<LogInfo> details);
 
-    void Verbose(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Verbose(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Verbose(Operation operation, string message, Exception exception);
 
@@ -115,7 +115,7 @@ public interface ILogger
     void Verbose(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details);
 
     void Verbose(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     /// <summary>
     /// The fullest prefix: operation, status and message, in that order in the line.
@@ -127,7 +127,7 @@ public interface ILogger
     void Verbose(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details);
 
     void Verbose(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Verbose(Operation operation, OperationStatus operationStatus, string message, Exception exception);
 
@@ -138,7 +138,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Verbose(Operation operation, OperationStatus operationStatus, string message, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     /// <summary>
     /// Debug mirrors the Verbose overloads one to one and differs only in severity.
@@ -149,7 +149,7 @@ public interface ILogger
 
     void Debug(Operation operation, IEnumerable<LogInfo> details);
 
-    void Debug(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Debug(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Debug(Operation operation, Exception exception);
 
@@ -157,7 +157,7 @@ public interface ILogger
 
     void Debug(Operation operation, Exception exception, IEnumerable<LogInfo> details);
 
-    void Debug(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Debug(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Debug(Operation operation, OperationStatus operationStatus);
 
@@ -168,7 +168,7 @@ public interface ILogger
     void Debug(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details);
 
     void Debug(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Debug(Operation operation, OperationStatus operationStatus, Exception exception, params LogInfo[] details);
 
@@ -176,7 +176,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Debug(Operation operation, OperationStatus operationStatus, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Debug(string message);
 
@@ -200,7 +200,7 @@ public interface ILogger
 
     void Debug(Operation operation, string message, IEnumerable<LogInfo> details);
 
-    void Debug(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Debug(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Debug(Operation operation, string message, Exception exception);
 
@@ -209,7 +209,7 @@ public interface ILogger
     void Debug(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details);
 
     void Debug(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Debug(Operation operation, OperationStatus operationStatus, string message);
 
@@ -218,7 +218,7 @@ public interface ILogger
     void Debug(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details);
 
     void Debug(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Debug(Operation operation, OperationStatus operationStatus, string message, Exception exception);
 
@@ -229,7 +229,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Debug(Operation operation, OperationStatus operationStatus, string message, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     /// <summary>
     /// Info mirrors the same overload set at the middle severity.
@@ -240,7 +240,7 @@ public interface ILogger
 
     void Info(Operation operation, IEnumerable<LogInfo> details);
 
-    void Info(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Info(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Info(Operation operation, Exception exception);
 
@@ -248,7 +248,7 @@ public interface ILogger
 
     void Info(Operation operation, Exception exception, IEnumerable<LogInfo> details);
 
-    void Info(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Info(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Info(Operation operation, OperationStatus operationStatus);
 
@@ -259,14 +259,14 @@ public interface ILogger
     void Info(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details);
 
     void Info(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Info(Operation operation, OperationStatus operationStatus, Exception exception, params LogInfo[] details);
 
     void Info(Operation operation, OperationStatus operationStatus, Exception exception, IEnumerable<LogInfo> details);
 
     void Info(Operation operation, OperationStatus operationStatus, Exception exception, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Info(string message);
 
@@ -290,7 +290,7 @@ public interface ILogger
 
     void Info(Operation operation, string message, IEnumerable<LogInfo> details);
 
-    void Info(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Info(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Info(Operation operation, string message, Exception exception);
 
@@ -299,7 +299,7 @@ public interface ILogger
     void Info(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details);
 
     void Info(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Info(Operation operation, OperationStatus operationStatus, string message);
 
@@ -308,7 +308,7 @@ public interface ILogger
     void Info(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details);
 
     void Info(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Info(Operation operation, OperationStatus operationStatus, string message, Exception exception);
 
@@ -319,7 +319,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Info(Operation operation, OperationStatus operationStatus, string message, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     /// <summary>
     /// Warn mirrors the same overload set.
@@ -330,7 +330,7 @@ public interface ILogger
 
     void Warn(Operation operation, IEnumerable<LogInfo> details);
 
-    void Warn(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Warn(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Warn(Operation operation, Exception exception);
 
@@ -338,7 +338,7 @@ public interface ILogger
 
     void Warn(Operation operation, Exception exception, IEnumerable<LogInfo> details);
 
-    void Warn(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Warn(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Warn(Operation operation, OperationStatus operationStatus);
 
@@ -349,14 +349,14 @@ public interface ILogger
     void Warn(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details);
 
     void Warn(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Warn(Operation operation, OperationStatus operationStatus, Exception exception, params LogInfo[] details);
 
     void Warn(Operation operation, OperationStatus operationStatus, Exception exception, IEnumerable<LogInfo> details);
 
     void Warn(Operation operation, OperationStatus operationStatus, Exception exception, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Warn(string message);
 
@@ -380,7 +380,7 @@ public interface ILogger
 
     void Warn(Operation operation, string message, IEnumerable<LogInfo> details);
 
-    void Warn(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Warn(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Warn(Operation operation, string message, Exception exception);
 
@@ -389,7 +389,7 @@ public interface ILogger
     void Warn(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details);
 
     void Warn(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Warn(Operation operation, OperationStatus operationStatus, string message);
 
@@ -398,7 +398,7 @@ public interface ILogger
     void Warn(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details);
 
     void Warn(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Warn(Operation operation, OperationStatus operationStatus, string message, Exception exception);
 
@@ -409,7 +409,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Warn(Operation operation, OperationStatus operationStatus, string message, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     /// <summary>
     /// Error mirrors the same overload set. Exception overloads are the usual choice here.
@@ -420,7 +420,7 @@ public interface ILogger
 
     void Error(Operation operation, IEnumerable<LogInfo> details);
 
-    void Error(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Error(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Error(Operation operation, Exception exception);
 
@@ -428,7 +428,7 @@ public interface ILogger
 
     void Error(Operation operation, Exception exception, IEnumerable<LogInfo> details);
 
-    void Error(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Error(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Error(Operation operation, OperationStatus operationStatus);
 
@@ -439,7 +439,7 @@ public interface ILogger
     void Error(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details);
 
     void Error(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Error(Operation operation, OperationStatus operationStatus, Exception exception, params LogInfo[] details);
 
@@ -447,7 +447,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Error(Operation operation, OperationStatus operationStatus, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Error(string message);
 
@@ -471,7 +471,7 @@ public interface ILogger
 
     void Error(Operation operation, string message, IEnumerable<LogInfo> details);
 
-    void Error(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Error(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Error(Operation operation, string message, Exception exception);
 
@@ -480,7 +480,7 @@ public interface ILogger
     void Error(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details);
 
     void Error(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Error(Operation operation, OperationStatus operationStatus, string message);
 
@@ -489,7 +489,7 @@ public interface ILogger
     void Error(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details);
 
     void Error(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Error(Operation operation, OperationStatus operationStatus, string message, Exception exception);
 
@@ -500,7 +500,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Error(Operation operation, OperationStatus operationStatus, string message, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     /// <summary>
     /// Fatal mirrors the same overload set at the highest severity.
@@ -511,7 +511,7 @@ public interface ILogger
 
     void Fatal(Operation operation, IEnumerable<LogInfo> details);
 
-    void Fatal(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Fatal(Operation operation, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Fatal(Operation operation, Exception exception);
 
@@ -519,7 +519,7 @@ public interface ILogger
 
     void Fatal(Operation operation, Exception exception, IEnumerable<LogInfo> details);
 
-    void Fatal(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Fatal(Operation operation, Exception exception, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Fatal(Operation operation, OperationStatus operationStatus);
 
@@ -530,7 +530,7 @@ public interface ILogger
     void Fatal(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details);
 
     void Fatal(Operation operation, OperationStatus operationStatus, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Fatal(Operation operation, OperationStatus operationStatus, Exception exception, params LogInfo[] details);
 
@@ -538,7 +538,7 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Fatal(Operation operation, OperationStatus operationStatus, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Fatal(string message);
 
@@ -562,7 +562,7 @@ public interface ILogger
 
     void Fatal(Operation operation, string message, IEnumerable<LogInfo> details);
 
-    void Fatal(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] details2);
+    void Fatal(Operation operation, string message, IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 
     void Fatal(Operation operation, string message, Exception exception);
 
@@ -571,7 +571,7 @@ public interface ILogger
     void Fatal(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details);
 
     void Fatal(Operation operation, string message, Exception exception, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Fatal(Operation operation, OperationStatus operationStatus, string message);
 
@@ -580,7 +580,7 @@ public interface ILogger
     void Fatal(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details);
 
     void Fatal(Operation operation, OperationStatus operationStatus, string message, IEnumerable<LogInfo> details,
-        params LogInfo[] details2);
+        params LogInfo[] extraDetails);
 
     void Fatal(Operation operation, OperationStatus operationStatus, string message, Exception exception);
 
@@ -591,5 +591,5 @@ public interface ILogger
         IEnumerable<LogInfo> details);
 
     void Fatal(Operation operation, OperationStatus operationStatus, string message, Exception exception,
-        IEnumerable<LogInfo> details, params LogInfo[] details2);
+        IEnumerable<LogInfo> details, params LogInfo[] extraDetails);
 }
